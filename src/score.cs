@@ -1,0 +1,256 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine.UI;
+
+/// <summary>
+/// Runs the in-game score, coins (cointnya), health (bloodnya) and extra lives (savemenya).
+/// PlayerPrefs holds the lasting values and is read back every frame.
+/// </summary>
+[Serializable]
+public class score : UnityEngine.MonoBehaviour
+{
+    private int cs = 0;
+    private int darah = 0;
+    private int blood;
+    private int coint;
+    public UnityEngine.UI.Text guBlood;
+    public UnityEngine.UI.Text guCoint;
+    public UnityEngine.UI.Text guDarah;
+    public UnityEngine.GameObject col;
+    public UnityEngine.UI.Text guSkor;
+    public UnityEngine.GameObject SaveMe;
+    public UnityEngine.Transform TempatCheckpoint;
+    public UnityEngine.GameObject mati;
+    public UnityEngine.GameObject suarakaki;
+    public UnityEngine.GameObject rondomPoint1;
+    public UnityEngine.GameObject rondomPoint2;
+    public UnityEngine.GameObject rondomPoint3;
+    public UnityEngine.GameObject rondomPoint4;
+    public UnityEngine.GameObject rondomTank;
+    /// <summary>
+    /// Awake has already loaded blood from bloodnya. Stored values below 0 become 7, and 1 or 2
+    /// become 3; e.g. 1 gets +2, which then skips the == 2 test. The label shows the old value
+    /// until the next Update.
+    /// </summary>
+    public virtual void Start()
+    {
+        guSkor.text = "0";
+        if ((blood < 0))
+        {
+            guBlood.text = RuntimeServices.op_Addition(string.Empty, blood);
+            blood = 7;
+            UnityEngine.PlayerPrefs.SetInt("bloodnya", blood);
+        }
+        if ((blood == 1))
+        {
+            guBlood.text = RuntimeServices.op_Addition(string.Empty, blood);
+            blood += 2;
+            UnityEngine.PlayerPrefs.SetInt("bloodnya", blood);
+        }
+        if ((blood == 2))
+        {
+            guBlood.text = RuntimeServices.op_Addition(string.Empty, blood);
+            blood++;
+            UnityEngine.PlayerPrefs.SetInt("bloodnya", blood);
+        }
+    }
+    public virtual void Awake()
+    {
+        darah = UnityEngine.PlayerPrefs.GetInt("savemenya");
+        guDarah.text = RuntimeServices.op_Addition(string.Empty, UnityEngine.PlayerPrefs.GetInt("savemenya"));
+        coint = UnityEngine.PlayerPrefs.GetInt("cointnya");
+        guCoint.text = RuntimeServices.op_Addition(string.Empty, UnityEngine.PlayerPrefs.GetInt("cointnya"));
+        blood = UnityEngine.PlayerPrefs.GetInt("bloodnya");
+        guBlood.text = RuntimeServices.op_Addition(string.Empty, UnityEngine.PlayerPrefs.GetInt("bloodnya"));
+    }
+    /// <summary>
+    /// PlayerPrefs is the source of truth here. Any change to darah, coint or blood that is not
+    /// written with SetInt is replaced on the next frame.
+    /// </summary>
+    public virtual void Update()
+    {
+        darah = UnityEngine.PlayerPrefs.GetInt("savemenya");
+        guDarah.text = RuntimeServices.op_Addition(string.Empty, UnityEngine.PlayerPrefs.GetInt("savemenya"));
+        coint = UnityEngine.PlayerPrefs.GetInt("cointnya");
+        guCoint.text = RuntimeServices.op_Addition(string.Empty, UnityEngine.PlayerPrefs.GetInt("cointnya"));
+        blood = UnityEngine.PlayerPrefs.GetInt("bloodnya");
+        guBlood.text = RuntimeServices.op_Addition(string.Empty, UnityEngine.PlayerPrefs.GetInt("bloodnya"));
+        // Each threshold tests cs on its own, so their order does not matter. Nothing here turns
+        // these objects off once cs has passed.
+        if ((cs > 1000))
+            rondomPoint1.SetActive(true);
+        if ((cs > 5000))
+            rondomPoint2.SetActive(true);
+        if ((cs > 10000))
+            rondomPoint3.SetActive(true);
+        if ((cs > 25000))
+            rondomPoint4.SetActive(true);
+        if ((cs > 7000))
+            rondomTank.SetActive(true);
+    }
+    public virtual void OnTriggerEnter(UnityEngine.Collider col)
+    {
+        // A hit costs one health. At 0 or below, one extra life is spent to open the revive screen
+        // and stop input, and the best score is saved then.
+        if ((col.gameObject.tag == "musuh"))
+        {
+            blood += -1;
+            guBlood.text = RuntimeServices.op_Addition(string.Empty, blood);
+            UnityEngine.PlayerPrefs.SetInt("bloodnya", blood);
+            if ((blood < 1))
+            {
+                if ((darah > 0))
+                {
+                    darah += -1;
+                    mati.SetActive(true);
+                    UnityEngine.PlayerPrefs.SetInt("savemenya", darah);
+                    blood += 3;
+                    SaveMe.SetActive(true);
+                    suarakaki.SetActive(false);
+                    ((swipe)GetComponent(typeof(swipe))).enabled = false;
+                    ((keyboard)GetComponent(typeof(keyboard))).enabled = false;
+                    ((Accel)GetComponent(typeof(Accel))).enabled = false;
+                    if ((cs > UnityEngine.PlayerPrefs.GetInt("PointScore")))
+                        UnityEngine.PlayerPrefs.SetInt("PointScore", cs);
+                }
+                // This runs after the decrement above, so spending the last life (darah 1 to 0)
+                // also ends the game on the same hit.
+                if ((darah < 1))
+                    GameOver();
+            }
+        }
+        // Pickups are not destroyed; their cointup component is enabled instead. Points and coins
+        // per tag: Point 5/1, Point1 10/3, Point2 15/5, Point3 30/7, Point4 50/10. Coins are saved
+        // at once, while cs reaches PointScore only on a death or GameOver.
+        if ((col.tag == "Point"))
+        {
+            cs += 5;
+            guSkor.text = RuntimeServices.op_Addition(string.Empty, cs);
+            coint++;
+            guCoint.text = RuntimeServices.op_Addition(string.Empty, coint);
+            UnityEngine.PlayerPrefs.SetInt("cointnya", coint);
+            ((cointup)col.gameObject.GetComponent(typeof(cointup))).enabled = true;
+        }
+        if ((col.tag == "Point1"))
+        {
+            cs += 10;
+            guSkor.text = RuntimeServices.op_Addition(string.Empty, cs);
+            coint += 3;
+            guCoint.text = RuntimeServices.op_Addition(string.Empty, coint);
+            UnityEngine.PlayerPrefs.SetInt("cointnya", coint);
+            ((cointup)col.gameObject.GetComponent(typeof(cointup))).enabled = true;
+        }
+        if ((col.tag == "Point2"))
+        {
+            cs += 15;
+            guSkor.text = RuntimeServices.op_Addition(string.Empty, cs);
+            coint += 5;
+            guCoint.text = RuntimeServices.op_Addition(string.Empty, coint);
+            UnityEngine.PlayerPrefs.SetInt("cointnya", coint);
+            ((cointup)col.gameObject.GetComponent(typeof(cointup))).enabled = true;
+        }
+        if ((col.tag == "Point3"))
+        {
+            cs += 30;
+            guSkor.text = RuntimeServices.op_Addition(string.Empty, cs);
+            coint += 7;
+            guCoint.text = RuntimeServices.op_Addition(string.Empty, coint);
+            UnityEngine.PlayerPrefs.SetInt("cointnya", coint);
+            ((cointup)col.gameObject.GetComponent(typeof(cointup))).enabled = true;
+        }
+        if ((col.tag == "Point4"))
+        {
+            cs += 50;
+            guSkor.text = RuntimeServices.op_Addition(string.Empty, cs);
+            coint += 10;
+            guCoint.text = RuntimeServices.op_Addition(string.Empty, coint);
+            UnityEngine.PlayerPrefs.SetInt("cointnya", coint);
+            ((cointup)col.gameObject.GetComponent(typeof(cointup))).enabled = true;
+        }
+        // Plain score markers add one point and no coins, and are removed.
+        if ((col.tag == "score"))
+        {
+            cs++;
+            guSkor.text = RuntimeServices.op_Addition(string.Empty, cs);
+            UnityEngine.Object.Destroy(col.gameObject);
+        }
+        // An extra-life pickup is saved straight away, so it persists even if the run ends later.
+        if ((col.tag == "saveme"))
+        {
+            darah++;
+            guDarah.text = RuntimeServices.op_Addition(string.Empty, darah);
+            ((cointup)col.gameObject.GetComponent(typeof(cointup))).enabled = true;
+            UnityEngine.PlayerPrefs.SetInt("savemenya", darah);
+        }
+        // An instant hit stops input first. With no extra life the game ends; otherwise one life
+        // is spent and health is set to 0 rather than topped up.
+        if ((col.gameObject.tag == "musuhlangsung"))
+        {
+            ((swipe)GetComponent(typeof(swipe))).enabled = false;
+            ((keyboard)GetComponent(typeof(keyboard))).enabled = false;
+            ((Accel)GetComponent(typeof(Accel))).enabled = false;
+            UnityEngine.Object.Destroy(col.gameObject);
+            if ((darah < 1))
+                GameOver();
+            if ((darah > 0))
+            {
+                darah += -1;
+                blood = 0;
+                UnityEngine.PlayerPrefs.SetInt("bloodnya", blood);
+                UnityEngine.PlayerPrefs.SetInt("savemenya", darah);
+                SaveMe.SetActive(true);
+                suarakaki.SetActive(false);
+                mati.SetActive(true);
+                guDarah.text = RuntimeServices.op_Addition(string.Empty, darah);
+                if ((cs > UnityEngine.PlayerPrefs.GetInt("PointScore")))
+                    UnityEngine.PlayerPrefs.SetInt("PointScore", cs);
+            }
+        }
+    }
+    /// <summary>
+    /// Same rule as the "musuh" branch of OnTriggerEnter, for non-trigger colliders; keep the two
+    /// in step.
+    /// </summary>
+    public virtual void OnCollisionEnter(UnityEngine.Collision col)
+    {
+        if ((col.gameObject.tag == "musuh"))
+        {
+            blood += -1;
+            guBlood.text = RuntimeServices.op_Addition(string.Empty, blood);
+            UnityEngine.PlayerPrefs.SetInt("bloodnya", blood);
+            if ((blood < 1))
+            {
+                if ((darah > 0))
+                {
+                    darah += -1;
+                    mati.SetActive(true);
+                    UnityEngine.PlayerPrefs.SetInt("savemenya", darah);
+                    blood += 3;
+                    SaveMe.SetActive(true);
+                    suarakaki.SetActive(false);
+                    ((swipe)GetComponent(typeof(swipe))).enabled = false;
+                    ((keyboard)GetComponent(typeof(keyboard))).enabled = false;
+                    ((Accel)GetComponent(typeof(Accel))).enabled = false;
+                    if ((cs > UnityEngine.PlayerPrefs.GetInt("PointScore")))
+                        UnityEngine.PlayerPrefs.SetInt("PointScore", cs);
+                }
+                if ((darah < 1))
+                    GameOver();
+            }
+        }
+    }
+    /// <summary>
+    /// Writes the best score, extra lives and coins before leaving for the menu. The run's score
+    /// survives only through PointScore.
+    /// </summary>
+    public virtual void GameOver()
+    {
+        if ((cs > UnityEngine.PlayerPrefs.GetInt("PointScore")))
+            UnityEngine.PlayerPrefs.SetInt("PointScore", cs);
+        UnityEngine.PlayerPrefs.SetInt("savemenya", darah);
+        UnityEngine.PlayerPrefs.SetInt("cointnya", coint);
+        UnityEngine.Application.LoadLevel("menu");
+    }
+    public virtual void Main()
+    { }
+}
