@@ -24,7 +24,7 @@ public virtual System.Collections.IEnumerator keyoboard ()
 				 yield return new WaitForSeconds(waktu);
 				 (GetComponent(typeof(Rigidbody)) as Rigidbody).AddForce(Vector3.down*turun, ForceMode.Impulse);
 		}
-		if (Input.GetKey("left")) transform.Translate(new Vector3(kiri,0,0) * Time.deltaTime);		
+		if (Input.GetKey("left")) transform.Translate(new Vector3(-kiri,0,0) * Time.deltaTime);		
 		if (Input.GetKey("right")) transform.Translate(new Vector3(kanan,0,0) * Time.deltaTime);
 		(GetComponent(typeof(Collider)) as Collider).enabled = false;
 		

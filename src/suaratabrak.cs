@@ -15,7 +15,7 @@ public class suaratabrak : UnityEngine.MonoBehaviour
         if ((col.gameObject.tag == "Player"))
             ((UnityEngine.AudioSource)GetComponent(typeof(UnityEngine.AudioSource))).PlayOneShot(this.tabrak, 1);
     }
-    public virtual void OnCTriggerEnter(UnityEngine.Collider col)
+    public virtual void OnTriggerEnter(UnityEngine.Collider col)
     {
         if ((col.gameObject.tag == "musuh"))
             ((UnityEngine.AudioSource)GetComponent(typeof(UnityEngine.AudioSource))).PlayOneShot(this.tabrak, 1);
