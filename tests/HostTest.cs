@@ -63,11 +63,13 @@ public abstract class HostTest
 		return p;
 	}
 
-	/// <summary>Whether swipe, keyboard and Accel are on.</summary>
-	protected static bool[] Inputs(GameObject p)
+	protected static Behaviour[] InputScripts(GameObject p)
 	{
-		return new[] { p.GetComponent<swipe>().enabled, p.GetComponent<keyboard>().enabled, p.GetComponent<Accel>().enabled };
+		return new Behaviour[] { p.GetComponent<swipe>(), p.GetComponent<keyboard>(), p.GetComponent<Accel>() };
 	}
+
+	/// <summary>Whether swipe, keyboard and Accel are on.</summary>
+	protected static bool[] Inputs(GameObject p) { return InputScripts(p).Select(b => b.enabled).ToArray(); }
 
 	protected static void Near(Vector3 expected, Vector3 actual)
 	{

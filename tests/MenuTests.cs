@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -118,8 +119,7 @@ public class MenuTests : HostTest
 	{
 		var player = Player();
 		var sound = player.AddComponent<Sound>();
-		foreach (var script in new Behaviour[] { sound, player.GetComponent<swipe>(), player.GetComponent<keyboard>(), player.GetComponent<Accel>() })
-			script.enabled = false;
+		foreach (var script in InputScripts(player).Append(sound)) script.enabled = false;
 		var intro = Add<memulai>();
 		intro.Player = player;
 		intro.camera1 = Obj();

@@ -121,7 +121,7 @@ public class ScoreTests : HostTest
 	public void Checkpoint_respawns_the_player_with_3_health_and_input_on()
 	{
 		var player = Player();
-		foreach (var b in new Behaviour[] { player.GetComponent<swipe>(), player.GetComponent<keyboard>(), player.GetComponent<Accel>() }) b.enabled = false;
+		foreach (var b in InputScripts(player)) b.enabled = false;
 		var place = Obj().transform;
 		place.position = new Vector3(1, 2, 3);
 		place.rotation = Quaternion.Euler(0, 90, 0);
