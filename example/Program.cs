@@ -64,7 +64,7 @@ static class Program
 		foreach (var tag in new[] { "Point", "Point4", "saveme", "saveme" })
 			Step("pickup " + tag, () => Enter(tag));
 		Step("musuh hits until the revive screen opens", () => { for (int n = 0; n < 10 && !hud.mati.activeSelf; n++) Enter("musuh"); });
-		Step("musuh hits with no life left until the game ends", () => { for (int n = 0; n < 10 && Application.loadedLevelName == null; n++) Enter("musuh"); });
+		Step("musuh hits until the game ends", () => { for (int n = 0; n < 10 && Application.loadedLevelName == null; n++) Enter("musuh"); });
 	}
 
 	/// <summary>An object of that tag enters the player's trigger, then a frame runs.</summary>

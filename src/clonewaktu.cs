@@ -3,7 +3,7 @@ using UnityEngine;
 public class clonewaktu : MonoBehaviour {
 public GameObject rondomjek1;
 
-public virtual void Update () 
+public virtual void Start () 
 	{			
 	StartCoroutine(this.jek1());
 	}

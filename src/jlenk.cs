@@ -7,7 +7,7 @@ public AudioClip jump;
 public float waktu = 1;
 
 
-	public virtual void Update () 
+	public virtual void Start () 
 	{			
 		StartCoroutine(this.Mulai());
 	}

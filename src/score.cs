@@ -105,6 +105,7 @@ public class score : UnityEngine.MonoBehaviour
                     mati.SetActive(true);
                     UnityEngine.PlayerPrefs.SetInt("savemenya", darah);
                     blood += 3;
+                    UnityEngine.PlayerPrefs.SetInt("bloodnya", blood);
                     SaveMe.SetActive(true);
                     suarakaki.SetActive(false);
                     ((swipe)GetComponent(typeof(swipe))).enabled = false;
@@ -113,9 +114,8 @@ public class score : UnityEngine.MonoBehaviour
                     if ((cs > UnityEngine.PlayerPrefs.GetInt("PointScore")))
                         UnityEngine.PlayerPrefs.SetInt("PointScore", cs);
                 }
-                // This runs after the decrement above, so spending the last life (darah 1 to 0)
-                // also ends the game on the same hit.
-                if ((darah < 1))
+                // Only a hit with no life left to spend ends the game.
+                else if ((darah < 1))
                     GameOver();
             }
         }
@@ -226,6 +226,7 @@ public class score : UnityEngine.MonoBehaviour
                     mati.SetActive(true);
                     UnityEngine.PlayerPrefs.SetInt("savemenya", darah);
                     blood += 3;
+                    UnityEngine.PlayerPrefs.SetInt("bloodnya", blood);
                     SaveMe.SetActive(true);
                     suarakaki.SetActive(false);
                     ((swipe)GetComponent(typeof(swipe))).enabled = false;
@@ -234,7 +235,7 @@ public class score : UnityEngine.MonoBehaviour
                     if ((cs > UnityEngine.PlayerPrefs.GetInt("PointScore")))
                         UnityEngine.PlayerPrefs.SetInt("PointScore", cs);
                 }
-                if ((darah < 1))
+                else if ((darah < 1))
                     GameOver();
             }
         }

@@ -10,13 +10,13 @@ public class shopinga : UnityEngine.MonoBehaviour
         // Escape returns to the "main" scene.
         if (UnityEngine.Input.GetKeyDown(UnityEngine.KeyCode.Escape))
             UnityEngine.Application.LoadLevel("main");
-        // Exactly 100 coins matches neither test, so both objects keep their last state.
+        // 100 coins pay for one purchase, so the buy button shows from 100 up.
         if ((UnityEngine.PlayerPrefs.GetInt("cointnya") < 100))
         {
             aktive.SetActive(false);
             teuaktivw.SetActive(true);
         }
-        if ((UnityEngine.PlayerPrefs.GetInt("cointnya") > 100))
+        if ((UnityEngine.PlayerPrefs.GetInt("cointnya") >= 100))
         {
             aktive.SetActive(true);
             teuaktivw.SetActive(false);

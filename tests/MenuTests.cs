@@ -79,10 +79,10 @@ public class MenuTests : HostTest
 	}
 
 	[Fact]
-	public void Shop_button_keeps_its_state_at_exactly_100_coins()
+	public void Shop_button_shows_from_100_coins()
 	{
 		var button = BuyButton();
-		foreach (var (coins, on) in new[] { (101, true), (100, true), (99, false), (100, false) })
+		foreach (var (coins, on) in new[] { (99, false), (100, true), (99, false) })
 		{
 			PlayerPrefs.SetInt("cointnya", coins);
 			Host.Frame(0.02f);

@@ -36,7 +36,7 @@ public class PlayerTests : HostTest
 		var hop = WithClips(Add<jlenk>());
 		hop.gameObject.AddComponent<AudioSource>();
 		var hopBody = hop.gameObject.AddComponent<Rigidbody>();
-		Host.Frame(0.02f);
+		Host.Frame(0.02f, 5);
 		Near(new Vector3(0, 1, 0), hopBody.velocity);
 		Assert.Equal(new[] { "jump@1" }, Played(hop.gameObject));
 	}

@@ -66,10 +66,15 @@ public class ScoreTests : HostTest
 		Assert.Equal(1, PlayerPrefs.GetInt("savemenya"));
 		Assert.Equal(5, PlayerPrefs.GetInt("PointScore"));
 		Assert.Null(Application.loadedLevelName);
+		Assert.Equal(3, PlayerPrefs.GetInt("bloodnya"));
 		Host.Frame(0.02f);
-		s.gameObject.SendMessage("OnCollisionEnter", Crash("musuh"));
-		Assert.Equal(0, PlayerPrefs.GetInt("savemenya"));
-		Assert.Equal("menu", Application.loadedLevelName);
+		foreach (var (level, health) in new[] { ((string)null, 3), ("menu", 0) })
+		{
+			for (int n = 0; n < 3; n++) s.gameObject.SendMessage("OnCollisionEnter", Crash("musuh"));
+			Assert.Equal(0, PlayerPrefs.GetInt("savemenya"));
+			Assert.Equal(level, Application.loadedLevelName);
+			Assert.Equal(health, PlayerPrefs.GetInt("bloodnya"));
+		}
 
 		Application.loadedLevelName = null;
 		var countdown = Add<savemegagal>();
@@ -88,6 +93,7 @@ public class ScoreTests : HostTest
 
 	[Theory]
 	[InlineData("musuh", 0, 0, "menu", false, true, -1)]        // last health, no life: game over
+	[InlineData("musuh", 1, 0, null, true, false, 2)]           // last life: revive, health up by 3
 	[InlineData("musuhlangsung", 1, 4, null, true, false, 0)]   // instant hit with a life: revive at 0 health
 	[InlineData("musuhlangsung", 0, 4, "menu", false, false, 4)] // instant hit, no life: game over
 	public void Hit_rules(string tag, int lives, int stored, string level, bool revive, bool inputOn, int health)

@@ -69,7 +69,6 @@ public class WorldTests : HostTest
 		var timed = Add<clonewaktu>();
 		timed.rondomjek1 = Obj(active: false);
 		Host.Frame(0.5f);
-		timed.enabled = false;
 		foreach (var c in new Component[] { chaser, other })
 		{
 			Near(new Vector3(0, 90, 0), c.transform.eulerAngles);
