@@ -9,7 +9,7 @@ public class Skor : UnityEngine.MonoBehaviour
     public UnityEngine.GameObject col;
     public virtual void Start()
     {
-        ((UnityEngine.GUIText)guiScore).text = "0";
+        guiScore.text = "0";
     }
     /// <summary>
     /// Each "point" adds one and is removed; touching "Batu" ends the run.
@@ -19,7 +19,7 @@ public class Skor : UnityEngine.MonoBehaviour
         if ((col.tag == "point"))
         {
             score++;
-            ((UnityEngine.GUIText)guiScore).text = RuntimeServices.op_Addition(string.Empty, score);
+            guiScore.text = RuntimeServices.op_Addition(string.Empty, score);
             UnityEngine.Object.Destroy(col.gameObject);
         }
         if ((col.tag == "Batu"))

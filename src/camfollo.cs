@@ -5,12 +5,10 @@ public class camfollo : MonoBehaviour {
 	
 	// Update is called once per frame
 	public virtual void Update () {
-		float maticam = 2.77f;
-		Vector3 vector;
-		vector = Camera.main.transform.position;
+		Vector3 vector = Camera.main.transform.position;
 
 		// Pins the main camera's height at 2.77 every frame; x and z are untouched.
-		vector.y = maticam;
+		vector.y = 2.77f;
 		
 		Camera.main.transform.position = vector;
 		}

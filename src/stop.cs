@@ -12,8 +12,7 @@ public class stop : UnityEngine.MonoBehaviour
             UnityEngine.GameObject[] go = UnityEngine.GameObject.FindGameObjectsWithTag("barang");
             for (int i = 0, l = go.Length; (i < l); i++)
             {
-                Rondomly cs = ((Rondomly)go[i].GetComponent(typeof(Rondomly)));
-                cs.enabled = false;
+                ((Rondomly)go[i].GetComponent(typeof(Rondomly))).enabled = false;
             }
         }
     }
