@@ -12,7 +12,7 @@ public class jurusmenghilang : MonoBehaviour {
 	/// </summary>
 	public virtual void kucing () {
 		this.jurus = PlayerPrefs.GetInt("jurusnya");
-		this.jurus+=-1;
+		this.jurus-=1;
 		PlayerPrefs.SetInt("jurusnya", this.jurus);
 		
 		StartCoroutine(this.jurushilang());

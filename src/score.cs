@@ -94,14 +94,14 @@ public class score : UnityEngine.MonoBehaviour
         // and stop input, and the best score is saved then.
         if ((col.gameObject.tag == "musuh"))
         {
-            blood += -1;
+            blood -= 1;
             guBlood.text = RuntimeServices.op_Addition(string.Empty, blood);
             UnityEngine.PlayerPrefs.SetInt("bloodnya", blood);
             if ((blood < 1))
             {
                 if ((darah > 0))
                 {
-                    darah += -1;
+                    darah -= 1;
                     mati.SetActive(true);
                     UnityEngine.PlayerPrefs.SetInt("savemenya", darah);
                     blood += 3;
@@ -194,7 +194,7 @@ public class score : UnityEngine.MonoBehaviour
                 GameOver();
             if ((darah > 0))
             {
-                darah += -1;
+                darah -= 1;
                 blood = 0;
                 UnityEngine.PlayerPrefs.SetInt("bloodnya", blood);
                 UnityEngine.PlayerPrefs.SetInt("savemenya", darah);
@@ -215,14 +215,14 @@ public class score : UnityEngine.MonoBehaviour
     {
         if ((col.gameObject.tag == "musuh"))
         {
-            blood += -1;
+            blood -= 1;
             guBlood.text = RuntimeServices.op_Addition(string.Empty, blood);
             UnityEngine.PlayerPrefs.SetInt("bloodnya", blood);
             if ((blood < 1))
             {
                 if ((darah > 0))
                 {
-                    darah += -1;
+                    darah -= 1;
                     mati.SetActive(true);
                     UnityEngine.PlayerPrefs.SetInt("savemenya", darah);
                     blood += 3;

@@ -38,14 +38,14 @@ public class shop : UnityEngine.MonoBehaviour
         ((UnityEngine.AudioSource)GetComponent(typeof(UnityEngine.AudioSource))).PlayOneShot(this.bip);
         saveme += 2;
         UnityEngine.PlayerPrefs.SetInt("savemenya", saveme);
-        coint += -100;
+        coint -= 100;
         UnityEngine.PlayerPrefs.SetInt("cointnya", coint);
     }
     public virtual void belilintar()
     {
         ((UnityEngine.AudioSource)GetComponent(typeof(UnityEngine.AudioSource))).PlayOneShot(this.bip);
         this.lintar += 2;
-        coint += -100;
+        coint -= 100;
         // The lintar count is stored under lintarnya.
         UnityEngine.PlayerPrefs.SetInt("lintarnya", this.lintar);
         UnityEngine.PlayerPrefs.SetInt("cointnya", coint);
@@ -54,7 +54,7 @@ public class shop : UnityEngine.MonoBehaviour
     {
         ((UnityEngine.AudioSource)GetComponent(typeof(UnityEngine.AudioSource))).PlayOneShot(this.bip);
         hider += 2;
-        coint += -100;
+        coint -= 100;
         // hider is stored under the jurusnya key.
         UnityEngine.PlayerPrefs.SetInt("jurusnya", hider);
         UnityEngine.PlayerPrefs.SetInt("cointnya", coint);

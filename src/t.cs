@@ -12,7 +12,7 @@ public class t : MonoBehaviour {
 	/// </summary>
 	public virtual void lintarjurus () {
 		this.lintar = PlayerPrefs.GetInt("lintarnya");
-		this.lintar+=-1;
+		this.lintar-=1;
 		PlayerPrefs.SetInt("lintarnya", this.lintar);
 		
 		StartCoroutine(this.juruslintar());
