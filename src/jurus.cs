@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 [System.Serializable]
 public class jurus : MonoBehaviour {
-		int bp;
+		int hider;
 		public Text guJURUS;
 		public GameObject player;
 		public GameObject tomboljurus;
@@ -16,9 +16,9 @@ public class jurus : MonoBehaviour {
 		public virtual void Update () {
 		// Text shows the stored value before clamping, so an out-of-range count appears for one
 		// frame.
-		bp = PlayerPrefs.GetInt("jurusnya");
+		hider = PlayerPrefs.GetInt("jurusnya");
 		guJURUS.text = string.Empty+PlayerPrefs.GetInt("jurusnya");		
-		PlayerPrefs.SetInt("jurusnya", bp);
+		PlayerPrefs.SetInt("jurusnya", hider);
 		nijurus();
 
 		this.lintar = PlayerPrefs.GetInt("lintarnya");
@@ -32,27 +32,27 @@ public class jurus : MonoBehaviour {
 		/// </summary>
 		public virtual void nijurus ()
 		{
-			if (bp == 0) {
+			if (hider == 0) {
 				tomboljurus.SetActive(false);
-				PlayerPrefs.SetInt("jurusnya", bp);
+				PlayerPrefs.SetInt("jurusnya", hider);
 			}
 			
-			if (bp < 0) {
-				bp = 0;
+			if (hider < 0) {
+				hider = 0;
 				tomboljurus.SetActive(false);
-				PlayerPrefs.SetInt("jurusnya", bp);
+				PlayerPrefs.SetInt("jurusnya", hider);
 			}
 		
-			if (bp > 0) {
+			if (hider > 0) {
 				tomboljurus.SetActive(true);
-				PlayerPrefs.SetInt("jurusnya", bp);
+				PlayerPrefs.SetInt("jurusnya", hider);
 			}
 			
-			if (bp > 999) {
-				bp = 999;
+			if (hider > 999) {
+				hider = 999;
 			}
 			
-			PlayerPrefs.SetInt("jurusnya", bp);
+			PlayerPrefs.SetInt("jurusnya", hider);
 			
 		}
 		

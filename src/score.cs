@@ -9,8 +9,8 @@ using UnityEngine.UI;
 [Serializable]
 public class score : UnityEngine.MonoBehaviour
 {
-    private int cs = 0;
-    private int darah = 0;
+    private int skor = 0;
+    private int nyawa = 0;
     private int blood;
     private int coint;
     public UnityEngine.UI.Text guBlood;
@@ -56,7 +56,7 @@ public class score : UnityEngine.MonoBehaviour
     }
     public virtual void Awake()
     {
-        darah = UnityEngine.PlayerPrefs.GetInt("savemenya");
+        nyawa = UnityEngine.PlayerPrefs.GetInt("savemenya");
         guDarah.text = RuntimeServices.op_Addition(string.Empty, UnityEngine.PlayerPrefs.GetInt("savemenya"));
         coint = UnityEngine.PlayerPrefs.GetInt("cointnya");
         guCoint.text = RuntimeServices.op_Addition(string.Empty, UnityEngine.PlayerPrefs.GetInt("cointnya"));
@@ -64,28 +64,28 @@ public class score : UnityEngine.MonoBehaviour
         guBlood.text = RuntimeServices.op_Addition(string.Empty, UnityEngine.PlayerPrefs.GetInt("bloodnya"));
     }
     /// <summary>
-    /// PlayerPrefs is the source of truth here. Any change to darah, coint or blood that is not
+    /// PlayerPrefs is the source of truth here. Any change to nyawa, coint or blood that is not
     /// written with SetInt is replaced on the next frame.
     /// </summary>
     public virtual void Update()
     {
-        darah = UnityEngine.PlayerPrefs.GetInt("savemenya");
+        nyawa = UnityEngine.PlayerPrefs.GetInt("savemenya");
         guDarah.text = RuntimeServices.op_Addition(string.Empty, UnityEngine.PlayerPrefs.GetInt("savemenya"));
         coint = UnityEngine.PlayerPrefs.GetInt("cointnya");
         guCoint.text = RuntimeServices.op_Addition(string.Empty, UnityEngine.PlayerPrefs.GetInt("cointnya"));
         blood = UnityEngine.PlayerPrefs.GetInt("bloodnya");
         guBlood.text = RuntimeServices.op_Addition(string.Empty, UnityEngine.PlayerPrefs.GetInt("bloodnya"));
-        // Each threshold tests cs on its own, so their order does not matter. Nothing here turns
-        // these objects off once cs has passed.
-        if ((cs > 1000))
+        // Each threshold tests skor on its own, so their order does not matter. Nothing here turns
+        // these objects off once skor has passed.
+        if ((skor > 1000))
             rondomPoint1.SetActive(true);
-        if ((cs > 5000))
+        if ((skor > 5000))
             rondomPoint2.SetActive(true);
-        if ((cs > 10000))
+        if ((skor > 10000))
             rondomPoint3.SetActive(true);
-        if ((cs > 25000))
+        if ((skor > 25000))
             rondomPoint4.SetActive(true);
-        if ((cs > 7000))
+        if ((skor > 7000))
             rondomTank.SetActive(true);
     }
     public virtual void OnTriggerEnter(UnityEngine.Collider col)
@@ -99,11 +99,11 @@ public class score : UnityEngine.MonoBehaviour
             UnityEngine.PlayerPrefs.SetInt("bloodnya", blood);
             if ((blood < 1))
             {
-                if ((darah > 0))
+                if ((nyawa > 0))
                 {
-                    darah -= 1;
+                    nyawa -= 1;
                     mati.SetActive(true);
-                    UnityEngine.PlayerPrefs.SetInt("savemenya", darah);
+                    UnityEngine.PlayerPrefs.SetInt("savemenya", nyawa);
                     blood += 3;
                     UnityEngine.PlayerPrefs.SetInt("bloodnya", blood);
                     SaveMe.SetActive(true);
@@ -111,21 +111,21 @@ public class score : UnityEngine.MonoBehaviour
                     ((swipe)GetComponent(typeof(swipe))).enabled = false;
                     ((keyboard)GetComponent(typeof(keyboard))).enabled = false;
                     ((Accel)GetComponent(typeof(Accel))).enabled = false;
-                    if ((cs > UnityEngine.PlayerPrefs.GetInt("PointScore")))
-                        UnityEngine.PlayerPrefs.SetInt("PointScore", cs);
+                    if ((skor > UnityEngine.PlayerPrefs.GetInt("PointScore")))
+                        UnityEngine.PlayerPrefs.SetInt("PointScore", skor);
                 }
                 // Only a hit with no life left to spend ends the game.
-                else if ((darah < 1))
+                else if ((nyawa < 1))
                     GameOver();
             }
         }
         // Pickups are not destroyed; their cointup component is enabled instead. Points and coins
         // per tag: Point 5/1, Point1 10/3, Point2 15/5, Point3 30/7, Point4 50/10. Coins are saved
-        // at once, while cs reaches PointScore only on a death or GameOver.
+        // at once, while skor reaches PointScore only on a death or GameOver.
         if ((col.tag == "Point"))
         {
-            cs += 5;
-            guSkor.text = RuntimeServices.op_Addition(string.Empty, cs);
+            skor += 5;
+            guSkor.text = RuntimeServices.op_Addition(string.Empty, skor);
             coint++;
             guCoint.text = RuntimeServices.op_Addition(string.Empty, coint);
             UnityEngine.PlayerPrefs.SetInt("cointnya", coint);
@@ -133,8 +133,8 @@ public class score : UnityEngine.MonoBehaviour
         }
         if ((col.tag == "Point1"))
         {
-            cs += 10;
-            guSkor.text = RuntimeServices.op_Addition(string.Empty, cs);
+            skor += 10;
+            guSkor.text = RuntimeServices.op_Addition(string.Empty, skor);
             coint += 3;
             guCoint.text = RuntimeServices.op_Addition(string.Empty, coint);
             UnityEngine.PlayerPrefs.SetInt("cointnya", coint);
@@ -142,8 +142,8 @@ public class score : UnityEngine.MonoBehaviour
         }
         if ((col.tag == "Point2"))
         {
-            cs += 15;
-            guSkor.text = RuntimeServices.op_Addition(string.Empty, cs);
+            skor += 15;
+            guSkor.text = RuntimeServices.op_Addition(string.Empty, skor);
             coint += 5;
             guCoint.text = RuntimeServices.op_Addition(string.Empty, coint);
             UnityEngine.PlayerPrefs.SetInt("cointnya", coint);
@@ -151,8 +151,8 @@ public class score : UnityEngine.MonoBehaviour
         }
         if ((col.tag == "Point3"))
         {
-            cs += 30;
-            guSkor.text = RuntimeServices.op_Addition(string.Empty, cs);
+            skor += 30;
+            guSkor.text = RuntimeServices.op_Addition(string.Empty, skor);
             coint += 7;
             guCoint.text = RuntimeServices.op_Addition(string.Empty, coint);
             UnityEngine.PlayerPrefs.SetInt("cointnya", coint);
@@ -160,8 +160,8 @@ public class score : UnityEngine.MonoBehaviour
         }
         if ((col.tag == "Point4"))
         {
-            cs += 50;
-            guSkor.text = RuntimeServices.op_Addition(string.Empty, cs);
+            skor += 50;
+            guSkor.text = RuntimeServices.op_Addition(string.Empty, skor);
             coint += 10;
             guCoint.text = RuntimeServices.op_Addition(string.Empty, coint);
             UnityEngine.PlayerPrefs.SetInt("cointnya", coint);
@@ -170,17 +170,17 @@ public class score : UnityEngine.MonoBehaviour
         // Plain score markers add one point and no coins, and are removed.
         if ((col.tag == "score"))
         {
-            cs++;
-            guSkor.text = RuntimeServices.op_Addition(string.Empty, cs);
+            skor++;
+            guSkor.text = RuntimeServices.op_Addition(string.Empty, skor);
             UnityEngine.Object.Destroy(col.gameObject);
         }
         // An extra-life pickup is saved straight away, so it persists even if the run ends later.
         if ((col.tag == "saveme"))
         {
-            darah++;
-            guDarah.text = RuntimeServices.op_Addition(string.Empty, darah);
+            nyawa++;
+            guDarah.text = RuntimeServices.op_Addition(string.Empty, nyawa);
             ((cointup)col.gameObject.GetComponent(typeof(cointup))).enabled = true;
-            UnityEngine.PlayerPrefs.SetInt("savemenya", darah);
+            UnityEngine.PlayerPrefs.SetInt("savemenya", nyawa);
         }
         // An instant hit stops input first. With no extra life the game ends; otherwise one life
         // is spent and health is set to 0 rather than topped up.
@@ -190,20 +190,20 @@ public class score : UnityEngine.MonoBehaviour
             ((keyboard)GetComponent(typeof(keyboard))).enabled = false;
             ((Accel)GetComponent(typeof(Accel))).enabled = false;
             UnityEngine.Object.Destroy(col.gameObject);
-            if ((darah < 1))
+            if ((nyawa < 1))
                 GameOver();
-            if ((darah > 0))
+            if ((nyawa > 0))
             {
-                darah -= 1;
+                nyawa -= 1;
                 blood = 0;
                 UnityEngine.PlayerPrefs.SetInt("bloodnya", blood);
-                UnityEngine.PlayerPrefs.SetInt("savemenya", darah);
+                UnityEngine.PlayerPrefs.SetInt("savemenya", nyawa);
                 SaveMe.SetActive(true);
                 suarakaki.SetActive(false);
                 mati.SetActive(true);
-                guDarah.text = RuntimeServices.op_Addition(string.Empty, darah);
-                if ((cs > UnityEngine.PlayerPrefs.GetInt("PointScore")))
-                    UnityEngine.PlayerPrefs.SetInt("PointScore", cs);
+                guDarah.text = RuntimeServices.op_Addition(string.Empty, nyawa);
+                if ((skor > UnityEngine.PlayerPrefs.GetInt("PointScore")))
+                    UnityEngine.PlayerPrefs.SetInt("PointScore", skor);
             }
         }
     }
@@ -220,11 +220,11 @@ public class score : UnityEngine.MonoBehaviour
             UnityEngine.PlayerPrefs.SetInt("bloodnya", blood);
             if ((blood < 1))
             {
-                if ((darah > 0))
+                if ((nyawa > 0))
                 {
-                    darah -= 1;
+                    nyawa -= 1;
                     mati.SetActive(true);
-                    UnityEngine.PlayerPrefs.SetInt("savemenya", darah);
+                    UnityEngine.PlayerPrefs.SetInt("savemenya", nyawa);
                     blood += 3;
                     UnityEngine.PlayerPrefs.SetInt("bloodnya", blood);
                     SaveMe.SetActive(true);
@@ -232,10 +232,10 @@ public class score : UnityEngine.MonoBehaviour
                     ((swipe)GetComponent(typeof(swipe))).enabled = false;
                     ((keyboard)GetComponent(typeof(keyboard))).enabled = false;
                     ((Accel)GetComponent(typeof(Accel))).enabled = false;
-                    if ((cs > UnityEngine.PlayerPrefs.GetInt("PointScore")))
-                        UnityEngine.PlayerPrefs.SetInt("PointScore", cs);
+                    if ((skor > UnityEngine.PlayerPrefs.GetInt("PointScore")))
+                        UnityEngine.PlayerPrefs.SetInt("PointScore", skor);
                 }
-                else if ((darah < 1))
+                else if ((nyawa < 1))
                     GameOver();
             }
         }
@@ -246,9 +246,9 @@ public class score : UnityEngine.MonoBehaviour
     /// </summary>
     public virtual void GameOver()
     {
-        if ((cs > UnityEngine.PlayerPrefs.GetInt("PointScore")))
-            UnityEngine.PlayerPrefs.SetInt("PointScore", cs);
-        UnityEngine.PlayerPrefs.SetInt("savemenya", darah);
+        if ((skor > UnityEngine.PlayerPrefs.GetInt("PointScore")))
+            UnityEngine.PlayerPrefs.SetInt("PointScore", skor);
+        UnityEngine.PlayerPrefs.SetInt("savemenya", nyawa);
         UnityEngine.PlayerPrefs.SetInt("cointnya", coint);
         UnityEngine.Application.LoadLevel("menu");
     }
