@@ -7,13 +7,13 @@ public class chekCSoff : MonoBehaviour {
 
 	public virtual void Update () 
 	{			
-	StartCoroutine(this.cc());
+	StartCoroutine(this.hide());
 	}
 
 /// <summary>
 /// saveme hides at once; checkpointCS hides one second later.
 /// </summary>
-public virtual System.Collections.IEnumerator cc () 
+public virtual System.Collections.IEnumerator hide () 
 	{
 		saveme.SetActive(false);
 		yield return new WaitForSeconds(1);

@@ -10,13 +10,13 @@ public class keyboard : MonoBehaviour {
 
 public virtual void Update () 
 	{			
-	StartCoroutine(this.keyoboard());
+	StartCoroutine(this.keyboardInput());
 	}
 
 /// <summary>
 /// Disabling this component blocks new runs from Update, but runs already waiting still finish.
 /// </summary>
-public virtual System.Collections.IEnumerator keyoboard () 
+public virtual System.Collections.IEnumerator keyboardInput () 
 	{
 		// Space pushes up by jumphight, then after waktu seconds pushes down by turun.
 		if (Input.GetKeyDown("space")) {

@@ -6,10 +6,10 @@ public GameObject pauseilang;
 
 	public virtual void Update () 
 	{
-		StartCoroutine(this.oke());
+		StartCoroutine(this.hide());
 	}
 
-		public virtual System.Collections.IEnumerator oke () 
+		public virtual System.Collections.IEnumerator hide () 
 	{
 		// Hides pauseilang 0.1 seconds after each coroutine starts.
 		yield return new WaitForSeconds(0.1f);

@@ -9,7 +9,7 @@ public class savemegagal : UnityEngine.MonoBehaviour
     public UnityEngine.GameObject a6;
     public virtual void Update()
     {
-        StartCoroutine_Auto(ocit());
+        StartCoroutine_Auto(countdown());
         // Escape skips the countdown and opens the menu at once.
         if (UnityEngine.Input.GetKeyDown(UnityEngine.KeyCode.Escape))
             UnityEngine.Application.LoadLevel("menu");
@@ -17,7 +17,7 @@ public class savemegagal : UnityEngine.MonoBehaviour
     /// <summary>
     /// Hides a6, a5 and a4 one second apart, then loads the menu four seconds after starting.
     /// </summary>
-    public virtual IEnumerator ocit()
+    public virtual IEnumerator countdown()
     {
         yield return new UnityEngine.WaitForSeconds(1);
         a6.SetActive(false);
