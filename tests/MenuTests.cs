@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 1 to 6: splash, main menu, game-over screen, shop, pause and the run's intro.</summary>
+/// <summary>Splash, main menu, game-over screen, shop, pause and the run's intro.</summary>
 public class MenuTests : HostTest
 {
 	[Fact]

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 7: the player's input by keyboard, swipe, tilt and the jump buttons.</summary>
+/// <summary>The player's input by keyboard, swipe, tilt and the jump buttons.</summary>
 public class PlayerTests : HostTest
 {
 	/// <summary>A touch from one point to another, a frame for each phase.</summary>

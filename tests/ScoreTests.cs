@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 8 and 9: score, pickups, damage, revive and game over, and the rules they rest on.</summary>
+/// <summary>Score, pickups, damage, revive and game over, and the rules they rest on.</summary>
 public class ScoreTests : HostTest
 {
 	/// <summary>The player with score and the HUD and objects that the scene hands it.</summary>

@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 10 to 15: skills, enemies, obstacles, brick mode, sounds and the look and HUD helpers.</summary>
+/// <summary>Skills, enemies, obstacles, brick mode, sounds and the look and HUD helpers.</summary>
 public class WorldTests : HostTest
 {
 	static jurus Skills()
